@@ -1,0 +1,111 @@
+using System;
+using System.Data.OleDb;
+using System.Data.SqlTypes;
+using System.Windows.Forms;
+using iTextSharp.text;
+using iTextSharp.text.pdf;
+
+namespace AFA_V5
+{
+    class ppeDB
+    {
+
+		/// <summary>
+		/// Reads the PPE text for one language and hazard level, using the built-in defaults when
+		/// the database query fails.
+		/// </summary>
+		public static string GetPPE(string language, int hazardLevel) {
+            string ppe = "";
+            OleDbConnection conn = afaDataSetConnection.GetConnection(); //gets the connection to be UI independent
+            OleDbCommand ppeCommand = new OleDbCommand();
+            ppeCommand.Connection = conn;
+            // OLE DB binds "?" placeholders by position, so parameters must be added in the same
+            // order as they appear in the SQL.
+            string sqlStr = "SELECT * FROM ppe WHERE labelLanguage LIKE ? AND hazardLevel = ?";
+            
+            ppeCommand.Parameters.AddWithValue("@Language", language);
+            ppeCommand.Parameters.AddWithValue("@Hazard Level", hazardLevel);
+            ppeCommand.CommandText = sqlStr;
+            
+            try {
+                conn.Open();
+                OleDbDataReader ds = ppeCommand.ExecuteReader();
+                // If several rows match, the last one read wins; if none match, an empty string is
+                // returned and no default is used.
+                while (ds.Read()) {
+                    ppe = ds["ppeDescription"].ToString();
+                }
+                ds.Close();
+            }
+            catch (OleDbException odbex) {
+                MessageBox.Show(odbex.Message + "\n\n" + odbex.GetType().ToString() + "\n" + odbex.StackTrace, "Exception importing PPE");
+                ppe = Sticker.GetDefaultPPE( language, hazardLevel );
+            }
+            finally {
+                conn.Close();
+            }
+            return ppe;
+        }
+
+        public static String[] GetAllCategoriesPPEforLanguage(string language) {
+            // Six slots filled in hazardLevel order; if the query returns fewer rows, the
+            // remaining entries stay null.
+            string[] ppe = new string[6];
+            OleDbConnection conn = afaDataSetConnection.GetConnection(); //gets the connection to be UI independent
+            OleDbCommand ppeCommand = new OleDbCommand();
+            ppeCommand.Connection = conn;
+            string sqlStr = "SELECT * FROM ppe WHERE labelLanguage LIKE ? ORDER BY hazardLevel";
+            ppeCommand.Parameters.AddWithValue("@Language", language);
+            ppeCommand.CommandText = sqlStr;
+            try {
+                conn.Open();
+                OleDbDataReader ds = ppeCommand.ExecuteReader();
+                int i = 0;
+                while (ds.Read()) {
+                    ppe[i] = ds["ppeDescription"].ToString();
+                    i++;
+                    // Stops after the sixth row, so extra hazard levels in the table are ignored
+                    // and cannot overrun the six-slot array.
+                    if (i > 5) { break; }
+                }
+                ds.Close();
+            }
+            catch (OleDbException odbex) {
+                MessageBox.Show(odbex.Message + "\n\n" + odbex.GetType().ToString() + "\n" + odbex.StackTrace, "Exception importing PPE");
+                ppe = Sticker.GetDefaultPPEArray();
+            }
+            finally {
+                conn.Close();
+            }
+            return ppe;
+        }
+
+        public static bool UpdatePPE(string language, int hazardLevel, string ppeDescription) {
+            bool worked = false;
+            OleDbConnection conn = afaDataSetConnection.GetConnection(); 
+            OleDbCommand ppeCommand = new OleDbCommand();
+            ppeCommand.Connection = conn;
+            string sqlStr = "UPDATE ppe SET ppeDescription = ? WHERE labelLanguage LIKE ? AND hazardLevel = ?";
+            ppeCommand.Parameters.AddWithValue("@PPE Description", ppeDescription);
+            ppeCommand.Parameters.AddWithValue("@Language", language);
+            ppeCommand.Parameters.AddWithValue("@Hazard Level", hazardLevel);
+            ppeCommand.CommandText = sqlStr;
+
+            try {
+                conn.Open();
+                // Executed through a reader, so the number of affected rows is never checked and
+                // "worked" is true even when no row matched.
+                OleDbDataReader ds = ppeCommand.ExecuteReader();
+                ds.Close();
+                worked = true;
+            }
+            catch (OleDbException odbex) {
+                MessageBox.Show(odbex.Message + "\n\n" + odbex.GetType().ToString() + "\n" + odbex.StackTrace, "Failed updating DB record");
+            }
+            finally {
+                conn.Close();
+            }
+            return worked;
+        }
+    }
+}
