@@ -657,7 +657,7 @@ namespace AFA_V5
 					else
 						energyLevelUnits = terms [41];
 
-					af.SetField ("faultCurrent", ss.ScCurrentThruProtection + terms [39]);					
+					af.SetField ("faultCurrent", ss.AvailShortCircuitCurrent + terms [39]);					
 					af.SetField ("workingDistance", ss.WorkingDistance.ToString ("f0") + " " + workingDistanceUnits);				
 					af.SetField ("incidentEnergy", ss.LabelIncidentEnergy + " " + energyLevelUnits);
 					af.SetField ("arcFlashBoundary", ss.LabelArcFlashBoundary + " " + workingDistanceUnits);				
@@ -1033,7 +1033,11 @@ namespace AFA_V5
 
 		private void printPreviewToolStripMenuItem_Click (object sender, EventArgs e)
 		{
+			// Mono's preview leaves its own print controller on printDoc, after which Print Label
+			// only previews; the one before it is put back.
+			PrintController printController = printDoc.PrintController;
 			printPreviewDialog.ShowDialog ();
+			printDoc.PrintController = printController;
 		}
 
 		private void pageSetupToolStripMenuItem_Click (object sender, EventArgs e)
@@ -1073,6 +1077,10 @@ namespace AFA_V5
 				savedDataDict.Add ("customDateValue", txtCustomDate.Text);
 
 			// The constructor restores these settings on the next opening.
+			// Mono's PrinterSettings leaves Duplex at 0, which is no Duplex value, and the XML
+			// serialiser refuses it.
+			if (pageSetupDialog.PageSettings.PrinterSettings.Duplex == 0)
+				pageSetupDialog.PageSettings.PrinterSettings.Duplex = Duplex.Default;
 			Properties.Settings.Default.dcPageSettings = pageSetupDialog.PageSettings;
 			Properties.Settings.Default.Save ();
 		}
