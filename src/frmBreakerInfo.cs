@@ -98,6 +98,7 @@ namespace AFA_V5
             AcceptButton = btnClose;
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
+            AutoSize = true;
             CancelButton = btnClose;
             ClientSize = new Size(424, 316);
             ControlBox = false;

@@ -700,6 +700,7 @@ namespace AFA_V5
             AcceptButton = btnCalculate;
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
+            AutoSize = true;
             ClientSize = new Size(744, 410);
             Controls.Add(lblEquipmentName);
             Controls.Add(txtEquipmentName);

@@ -324,6 +324,7 @@ namespace AFA_V5
             AcceptButton = btnOK;
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
+            AutoSize = true;
             CancelButton = btnCancel;
             ClientSize = new Size(394, 372);
             ControlBox = false;

@@ -157,6 +157,7 @@ namespace AFA_V5
             // 
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
+            AutoSize = true;
             CancelButton = btnClose;
             ClientSize = new Size(444, 246);
             ControlBox = false;

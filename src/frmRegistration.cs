@@ -176,6 +176,7 @@ namespace AFA_V5
             // 
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
+            AutoSize = true;
             CancelButton = btnClose;
             ClientSize = new Size(434, 160);
             ControlBox = false;

@@ -214,6 +214,7 @@ namespace AFA_V5
             AcceptButton = btnSave;
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
+            AutoSize = true;
             CancelButton = btnCancel;
             ClientSize = new Size(442, 192);
             ControlBox = false;
