@@ -1076,11 +1076,11 @@ namespace AFA_V5
 			if (rdoCustomDate.Checked)
 				savedDataDict.Add ("customDateValue", txtCustomDate.Text);
 
-			// The constructor restores these settings on the next opening.
 			// Mono's PrinterSettings leaves Duplex at 0, which is no Duplex value, and the XML
 			// serialiser refuses it.
 			if (pageSetupDialog.PageSettings.PrinterSettings.Duplex == 0)
 				pageSetupDialog.PageSettings.PrinterSettings.Duplex = Duplex.Default;
+			// The constructor restores these settings on the next opening.
 			Properties.Settings.Default.dcPageSettings = pageSetupDialog.PageSettings;
 			Properties.Settings.Default.Save ();
 		}
