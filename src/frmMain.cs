@@ -89,9 +89,15 @@ namespace AFA_V5
         private void ShowGapRange()
         {
             if (Validation.IsDecimal(txtAvailScCurrent) && Validation.IsDecimal(txtSystemVoltage))
-                lblGapRange.Text = Summary.GetGapRange(Summary.GetMaxGapMM(Convert.ToDouble(txtAvailScCurrent.Text), Convert.ToDouble(txtSystemVoltage.Text)), distUnits);
+                lblGapRange.Text = Summary.GetGapRange(GetMaxGapMM(), distUnits);
             else
                 lblGapRange.Text = "";
+        }
+
+        // The largest gap that the voltage and current typed can sustain an arc across.
+        private int GetMaxGapMM()
+        {
+            return Summary.GetMaxGapMM(Convert.ToDouble(txtAvailScCurrent.Text), Convert.ToDouble(txtSystemVoltage.Text));
         }
 
         private void voltageOrCurrent_TextChanged(object sender, EventArgs e)
@@ -125,8 +131,10 @@ namespace AFA_V5
 
         private void cboSeries_SelectedIndexChanged(object sender, EventArgs e)
         {
-            breakers = BreakersDB.GeBuiltinBreakersFromArray(GetMakeOrSeries(cboMake), GetMakeOrSeries(cboSeries));
-            breakers.AddRange(BreakersDB.GetBreakersFromFile(GetMakeOrSeries(cboMake), GetMakeOrSeries(cboSeries)));
+            string make = GetMakeOrSeries(cboMake);
+            string series = GetMakeOrSeries(cboSeries);
+            breakers = BreakersDB.GeBuiltinBreakersFromArray(make, series);
+            breakers.AddRange(BreakersDB.GetBreakersFromFile(make, series));
             cboBreaker.Items.Clear();
             cboBreaker.Items.Add("Select Breaker ...");
             foreach (Breaker breaker in breakers)
@@ -160,7 +168,7 @@ namespace AFA_V5
 
             // The gap range goes from GAP_MIN_MM to the maximum gap of this voltage and current, in the units chosen.
             decimal gapMin = Config.GAP_MIN_MM;
-            decimal gapMax = Summary.GetMaxGapMM(Convert.ToDouble(txtAvailScCurrent.Text), Convert.ToDouble(txtSystemVoltage.Text));
+            decimal gapMax = GetMaxGapMM();
             if (distUnits == "inches")
             {
                 gapMin = Math.Round(gapMin / 25.4m, 2);
