@@ -227,6 +227,8 @@ namespace AFA_V5
             {
                 // Equipment.Equals compares names, so a saved item of the same name is replaced.
                 Equipment equipment = new Equipment(summary);
+                equipment.GapMM = Summary.DistanceToMM(summary.ConductorGap, distUnits);
+                equipment.WorkingDistanceMM = Summary.DistanceToMM(summary.WorkingDistance, distUnits);
                 int index = equipmentList.IndexOf(equipment);
                 if (index != -1)
                     equipmentList[index] = equipment;
@@ -260,8 +262,9 @@ namespace AFA_V5
             txtAvailScCurrent.Text = equipment.AvailShortCircuitCurrent.ToString();
             txtScCurrentThruDevice.Text = equipment.ScCurrentThruProtection.ToString();
             txtTimeConstant.Text = equipment.TimeConstant.ToString();
-            txtGap.Text = equipment.GapMM.ToString();
-            txtWorkingDistance.Text = equipment.WorkingDistanceMM.ToString();
+            double mmPerUnit = distUnits == "inches" ? 25.4 : 1;
+            txtGap.Text = (equipment.GapMM / mmPerUnit).ToString();
+            txtWorkingDistance.Text = (equipment.WorkingDistanceMM / mmPerUnit).ToString();
             cboDeviceType.SelectedItem = equipment.ProtectionDeviceType;
             // The breaker is found by its part number among all makes and series.
             cboMake.SelectedIndex = 0;

@@ -156,7 +156,25 @@ namespace AFA_V5.Tests
                 Assert.Empty(list.Items);
                 Assert.Empty(EquipmentDB.GetEquipmentList());
                 Ui.Click(restarted, "btnDeleteEquipment");
-            }, Ui.Message("Select an equipment and try again"));
+
+                // Gap and working distance are kept in mm and shown again in the distance units chosen.
+                Ui.Click(OpenMain(), "btnSaveEquipment");
+                Config.SaveUnitsToFile("inches", Config.GetDefaultEnergyUnits(), Config.GetDefaultPressureUnits(),
+                    Config.GetDefaultExplosiveUnits(), Config.GetDefaultArcDurationCutoff(), false, Config.GetDefaultEnergyValue());
+                frmMain inches = new frmMain();
+                inches.Show();
+                Ui.Get<ListBox>(inches, "lstEquipment").SelectedIndex = 0;
+                Assert.Equal((25 / 25.4).ToString(), Ui.Get<TextBox>(inches, "txtGap").Text);
+                Assert.Equal((455 / 25.4).ToString(), Ui.Get<TextBox>(inches, "txtWorkingDistance").Text);
+                Ui.Click(inches, "btnCalculate");
+                Ui.Type(inches, "txtGap", "0.79");
+                Ui.Type(inches, "txtWorkingDistance", "24");
+                Ui.Click(inches, "btnSaveEquipment");
+                Ui.Get<ListBox>(inches, "lstEquipment").SelectedIndex = 0;
+                Assert.Equal("0.79", Ui.Get<TextBox>(inches, "txtGap").Text);
+                Assert.Equal("24", Ui.Get<TextBox>(inches, "txtWorkingDistance").Text);
+                Assert.Equal(0.79 * 25.4, EquipmentDB.GetEquipmentList()[0].GapMM, 6);
+            }, Ui.Message("Select an equipment and try again"), labelMaker => Ui.Click(labelMaker, "btnClose"));
         }
 
         [Fact]
