@@ -262,7 +262,7 @@ namespace AFA_V5
             txtAvailScCurrent.Text = equipment.AvailShortCircuitCurrent.ToString();
             txtScCurrentThruDevice.Text = equipment.ScCurrentThruProtection.ToString();
             txtTimeConstant.Text = equipment.TimeConstant.ToString();
-            double mmPerUnit = distUnits == "inches" ? 25.4 : 1;
+            double mmPerUnit = Summary.DistanceToMM(1, distUnits);
             txtGap.Text = (equipment.GapMM / mmPerUnit).ToString();
             txtWorkingDistance.Text = (equipment.WorkingDistanceMM / mmPerUnit).ToString();
             cboDeviceType.SelectedItem = equipment.ProtectionDeviceType;
