@@ -79,25 +79,30 @@ namespace AFA_V5
             writer = new BinaryWriter(new FileStream(newFileName, FileMode.Truncate, FileAccess.Write));
 
             // Writer.Write(string) throws on null, so every string field must be set before
-            // saving; a failure part way leaves the file truncated and the writer unclosed.
-            foreach (Equipment equipment in listOfEquipment)
+            // saving; the writer is closed even when a write fails part way.
+            try
             {
-                writer.Write(equipment.EquipmentName);
-                writer.Write(equipment.EquipmentClass);
-                writer.Write(equipment.SystemVoltage);
-                writer.Write(equipment.AvailShortCircuitCurrent);
-                writer.Write(equipment.ScCurrentThruProtection);
-                writer.Write(equipment.TimeConstant);
-                writer.Write(equipment.GapMM);
-                writer.Write(equipment.ProtectionDeviceType);
-                writer.Write(equipment.ProtectionDevice);
-                writer.Write(equipment.WorkingDistanceMM);
-                writer.Write(equipment.ArcDuration);
-                writer.Write(equipment.AfromWilkinsMM);
-                writer.Write(equipment.KfromWilkins);
+                foreach (Equipment equipment in listOfEquipment)
+                {
+                    writer.Write(equipment.EquipmentName);
+                    writer.Write(equipment.EquipmentClass);
+                    writer.Write(equipment.SystemVoltage);
+                    writer.Write(equipment.AvailShortCircuitCurrent);
+                    writer.Write(equipment.ScCurrentThruProtection);
+                    writer.Write(equipment.TimeConstant);
+                    writer.Write(equipment.GapMM);
+                    writer.Write(equipment.ProtectionDeviceType);
+                    writer.Write(equipment.ProtectionDevice);
+                    writer.Write(equipment.WorkingDistanceMM);
+                    writer.Write(equipment.ArcDuration);
+                    writer.Write(equipment.AfromWilkinsMM);
+                    writer.Write(equipment.KfromWilkins);
+                }
             }
-
-            writer.Close();
+            finally
+            {
+                writer.Close();
+            }
         }
     }
 }

@@ -64,6 +64,10 @@ namespace AFA_V5
             {
                 return false;
             }
+            catch (OverflowException)
+            {
+                return false;
+            }
         }
 
         public static bool IsDouble(System.Windows.Forms.TextBox textBox, string name)
@@ -85,6 +89,10 @@ namespace AFA_V5
                 return true;
             }
             catch (FormatException)
+            {
+                return false;
+            }
+            catch (OverflowException)
             {
                 return false;
             }
@@ -160,6 +168,10 @@ namespace AFA_V5
                 return false;
             }
             catch (IndexOutOfRangeException)
+            {
+                return false;
+            }
+            catch (OverflowException)
             {
                 return false;
             }

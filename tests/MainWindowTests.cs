@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -88,9 +89,11 @@ namespace AFA_V5.Tests
         [Theory]
         [InlineData("txtEquipmentName", "", "Equipment Name is empty")]
         [InlineData("txtSystemVoltage", "40", "System Voltage should be between 50 and 30000")]
+        [InlineData("txtSystemVoltage", "999999999999999999999999999999", "System Voltage must be numeric value")]
         [InlineData("txtAvailScCurrent", "abc", "Available Short Circuit Current must be numeric value")]
         [InlineData("txtScCurrentThruDevice", "12", "Available Short Circuit Current should be bigger then or equal to Part of the Current thru Protection Device")]
         [InlineData("txtTimeConstant", "2.5", "Circuit Time Constant must be integer value")]
+        [InlineData("txtTimeConstant", "99999999999", "Circuit Time Constant must be integer value")]
         [InlineData("txtTimeConstant", "51", "Circuit Time Constant should be between 0 and 50")]
         [InlineData("txtGap", "250", "Gap between Conductors should be between 1 and 241")]
         [InlineData("txtWorkingDistance", "20", "Working Distance should be bigger then Gap between Conductors")]
@@ -174,6 +177,12 @@ namespace AFA_V5.Tests
                 Assert.Equal("0.79", Ui.Get<TextBox>(inches, "txtGap").Text);
                 Assert.Equal("24", Ui.Get<TextBox>(inches, "txtWorkingDistance").Text);
                 Assert.Equal(0.79 * 25.4, EquipmentDB.GetEquipmentList()[0].GapMM, 6);
+
+                // A save that fails part way closes the file, so the next save can write it.
+                List<Equipment> saved = EquipmentDB.GetEquipmentList();
+                Assert.Throws<ArgumentNullException>(() => EquipmentDB.SaveEquipment(new List<Equipment> { new Equipment() }));
+                EquipmentDB.SaveEquipment(saved);
+                Assert.Equal("SWGR-1", EquipmentDB.GetEquipmentList()[0].EquipmentName);
             }, Ui.Message("Select an equipment and try again"), labelMaker => Ui.Click(labelMaker, "btnClose"));
         }
 
@@ -307,7 +316,7 @@ namespace AFA_V5.Tests
         }
 
         [Fact]
-        public void Settings_RefusesACutoffThatIsNoWholeNumber()
+        public void Settings_RefusesACutoffThatIsNoWholeNumberAndAnEnergyThatIsNoNumber()
         {
             Ui.FreshData();
             Ui.Run(() => new frmSettings().ShowDialog(),
@@ -315,9 +324,12 @@ namespace AFA_V5.Tests
                 {
                     Ui.Type(settings, "txtArcDurationCutoff", "1.5");
                     Ui.Click(settings, "btnSave");
+                    Ui.Type(settings, "txtArcDurationCutoff", "1");
+                    Ui.Type(settings, "txtEnergyValue", new string('9', 400));
+                    Ui.Click(settings, "btnSave");
                     Ui.Click(settings, "btnCancel");
                 },
-                Ui.Message("Arc Duration Cut-Off must be integer value"));
+                Ui.Message("Arc Duration Cut-Off must be integer value"), Ui.Message("Incident Energy at Arc Flash Boundary must be numeric value"));
             Assert.False(Config.IsValidConfigFile());
         }
 
