@@ -46,7 +46,7 @@ namespace AFA_V5
                     tmpBreaker.InterruptingRating = Convert.ToInt32(builtinBreakerArray[i, 5]);
                     tmpBreaker.MaxInstantPickupMultiplesCR = Convert.ToInt32(builtinBreakerArray[i, 6]);
                     tmpBreaker.InstantTripTimeSec = Convert.ToDecimal(builtinBreakerArray[i, 7], CultureInfo.InvariantCulture);
-                    tmpBreaker.I2t = 0;
+                    tmpBreaker.I2t = Convert.ToInt32(builtinBreakerArray[i, 8]);
                     tmpBreaker.MinimumThermalTripTimeSec = Convert.ToDecimal(builtinBreakerArray[i, 9], CultureInfo.InvariantCulture);
                     tmpBreaker.ShortTimePickupMultiplesCR = Convert.ToInt32(builtinBreakerArray[i, 10]);
                     tmpBreaker.ShortInterruptingTime = Convert.ToDecimal(builtinBreakerArray[i, 11], CultureInfo.InvariantCulture);
@@ -72,28 +72,34 @@ namespace AFA_V5
             {
                 BinaryReader reader = new BinaryReader(File.Open(newFileName, FileMode.OpenOrCreate, FileAccess.Read));
 
-                while (reader.PeekChar() != -1)
+                try
                 {
-                    Breaker tmpBreaker = new Breaker();
+                    while (reader.PeekChar() != -1)
+                    {
+                        Breaker tmpBreaker = new Breaker();
 
-                    tmpBreaker.Make = reader.ReadString();
-                    tmpBreaker.Series = reader.ReadString();
-                    tmpBreaker.PartNumber = reader.ReadString();
-                    tmpBreaker.CurrentRating = reader.ReadInt32();
-                    tmpBreaker.VoltageRating = reader.ReadInt32();
-                    tmpBreaker.InterruptingRating = reader.ReadInt32();
-                    tmpBreaker.MaxInstantPickupMultiplesCR = reader.ReadInt32();
-                    tmpBreaker.InstantTripTimeSec = reader.ReadDecimal();
-                    tmpBreaker.I2t = reader.ReadInt32();
-                    tmpBreaker.MinimumThermalTripTimeSec = reader.ReadDecimal();
-                    tmpBreaker.ShortTimePickupMultiplesCR = reader.ReadInt32();
-                    tmpBreaker.ShortInterruptingTime = reader.ReadDecimal();
-                    tmpBreaker.TrippingCurrentAt10SecMultiplesCR = reader.ReadInt32();
+                        tmpBreaker.Make = reader.ReadString();
+                        tmpBreaker.Series = reader.ReadString();
+                        tmpBreaker.PartNumber = reader.ReadString();
+                        tmpBreaker.CurrentRating = reader.ReadInt32();
+                        tmpBreaker.VoltageRating = reader.ReadInt32();
+                        tmpBreaker.InterruptingRating = reader.ReadInt32();
+                        tmpBreaker.MaxInstantPickupMultiplesCR = reader.ReadInt32();
+                        tmpBreaker.InstantTripTimeSec = reader.ReadDecimal();
+                        tmpBreaker.I2t = reader.ReadInt32();
+                        tmpBreaker.MinimumThermalTripTimeSec = reader.ReadDecimal();
+                        tmpBreaker.ShortTimePickupMultiplesCR = reader.ReadInt32();
+                        tmpBreaker.ShortInterruptingTime = reader.ReadDecimal();
+                        tmpBreaker.TrippingCurrentAt10SecMultiplesCR = reader.ReadInt32();
 
-                    if ((make == "*" || tmpBreaker.Make == make) && (series == "*" || tmpBreaker.Series == series))
-                        breakerList.Add(tmpBreaker);
+                        if ((make == "*" || tmpBreaker.Make == make) && (series == "*" || tmpBreaker.Series == series))
+                            breakerList.Add(tmpBreaker);
+                    }
                 }
-                reader.Close();
+                finally
+                {
+                    reader.Close();
+                }
             }
             return breakerList;
         }
@@ -110,23 +116,29 @@ namespace AFA_V5
 
             writer = new BinaryWriter(File.Open(newFileName, FileMode.Truncate, FileAccess.Write));
 
-            foreach (Breaker tmpBreaker in breakers)
+            try
             {
-                writer.Write(tmpBreaker.Make);
-                writer.Write(tmpBreaker.Series);
-                writer.Write(tmpBreaker.PartNumber);
-                writer.Write(tmpBreaker.CurrentRating);
-                writer.Write(tmpBreaker.VoltageRating);
-                writer.Write(tmpBreaker.InterruptingRating);
-                writer.Write(tmpBreaker.MaxInstantPickupMultiplesCR);
-                writer.Write(tmpBreaker.InstantTripTimeSec);
-                writer.Write(tmpBreaker.I2t);
-                writer.Write(tmpBreaker.MinimumThermalTripTimeSec);
-                writer.Write(tmpBreaker.ShortTimePickupMultiplesCR);
-                writer.Write(tmpBreaker.ShortInterruptingTime);
-                writer.Write(tmpBreaker.TrippingCurrentAt10SecMultiplesCR);
+                foreach (Breaker tmpBreaker in breakers)
+                {
+                    writer.Write(tmpBreaker.Make);
+                    writer.Write(tmpBreaker.Series);
+                    writer.Write(tmpBreaker.PartNumber);
+                    writer.Write(tmpBreaker.CurrentRating);
+                    writer.Write(tmpBreaker.VoltageRating);
+                    writer.Write(tmpBreaker.InterruptingRating);
+                    writer.Write(tmpBreaker.MaxInstantPickupMultiplesCR);
+                    writer.Write(tmpBreaker.InstantTripTimeSec);
+                    writer.Write(tmpBreaker.I2t);
+                    writer.Write(tmpBreaker.MinimumThermalTripTimeSec);
+                    writer.Write(tmpBreaker.ShortTimePickupMultiplesCR);
+                    writer.Write(tmpBreaker.ShortInterruptingTime);
+                    writer.Write(tmpBreaker.TrippingCurrentAt10SecMultiplesCR);
+                }
             }
-            writer.Close();
+            finally
+            {
+                writer.Close();
+            }
         }
 
         public static List<string> GetDistinctBreakerMakersArray()

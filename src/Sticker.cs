@@ -407,11 +407,10 @@ namespace AFA_V5
         // Get Chinese label terms array
         public static string[] GetChineseTermsArray()
         {
-            // Same 45-entry order as the other tables; entries 0 and 1 hold the same word, so
-            // Warning and Danger labels print the same heading in this language.
+            // Same 45-entry order as the other tables.
             string[] terms = {  //array index from 0 to 44
                 "警告",            //Warning
-                "警告",                   //Danger
+                "危险",                   //Danger
                 "电弧闪光和电击危害",      //Arc Flash and Shock hazard present
                 "需要合适的电气个人防护设备",   //Appropriate Electrical PPE is required
                 "设备级别",                //Switchgear class 

@@ -143,6 +143,7 @@ namespace AFA_V5
                 frmBreakerInfo breakerInfo = new frmBreakerInfo(selectedBreaker);
                 
                 breakerInfo.ShowDialog();
+                breakerInfo.Dispose();
             }
             else
                 MessageBox.Show("Select a breaker and try again", "Select Device");

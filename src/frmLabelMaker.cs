@@ -195,10 +195,11 @@ namespace AFA_V5
 		}
 
 		/// <summary>
-		/// Row i of lvLabels always stands for stickersList[i]. Preview, PDF export and printing
-		/// all index the list by the list-view row, so the two must be rebuilt together after any
-		/// reorder. A cell is left blank when it matches the row above in the same column, which
-		/// groups rows only because equal values sit next to each other after sorting. Example: (6
+		/// Row i of lvLabels always stands for stickersList[i]. The preview indexes the list by the
+		/// list-view row, so the two must be rebuilt together after any reorder; PDF export and
+		/// printing take the style previewed. A cell is left blank when it matches the row above
+		/// in the same column, which groups rows only because equal values sit next to each other
+		/// after sorting. Example: (6
 		/// x 4 in., Danger, Red) followed by (6 x 4 in., Danger, Black) shows the second row as "",
 		/// "", "Black".
 		/// </summary>
@@ -277,10 +278,14 @@ namespace AFA_V5
 
 					selectedLabelStyle = stickersList [i].GetDisplayLabel ();
 
+					Bitmap shownImage = myImage;
 					if (stickersList [i].Size == "6 x 4 in.")
 						myImage = CreateAndPreview6x4Label (selectedLanguage, stickersList [i].Type, stickersList [i].TextColor);
 					else
 						myImage = CreateAndPreview4x4Label (selectedLanguage, stickersList [i].Type, stickersList [i].TextColor);
+					// The new bitmap has taken the place of the one shown before.
+					if (myImage != null && shownImage != null)
+						shownImage.Dispose ();
 
 					break;
 				}
@@ -415,6 +420,8 @@ namespace AFA_V5
 				g.DrawString (txtAddLineValue.Text, labelFont, bottomTextBrushes, new PointF (20.0f, 755.0f));
 				g.DrawString (txtAddLineTitle.Text, labelFont, bottomTextBrushes, new PointF (290.0f, 755.0f));
 
+				g.Dispose ();
+				labelFont.Dispose ();
 				pictureBox.Image = myBitmap;
 				return myBitmap;
 			} else {
@@ -532,6 +539,8 @@ namespace AFA_V5
 				g.DrawString (ss.EquipmentName, labelFont, bottomTextBrushes, new PointF (550.0f, 765.0f));
 				g.DrawString (txtAddLineValue.Text, labelFont, bottomTextBrushes, new PointF (550.0f, 800.0f));
 
+				g.Dispose ();
+				labelFont.Dispose ();
 				pictureBox.Image = myBitmap;
 				return myBitmap;
 			} else {
@@ -834,7 +843,8 @@ namespace AFA_V5
 				if ( saveImageDialog.ShowDialog () == DialogResult.OK )
 				{
 					if (saveImageDialog.FileName != "") {
-						FileStream os = new FileStream (saveImageDialog.FileName, FileMode.Create);
+						// Made in memory first, so a failed or refused save leaves the file as it was.
+						MemoryStream os = new MemoryStream ();
 
 						switch (Path.GetExtension (saveImageDialog.FileName).ToLower ()) {
 						case ".bmp":
@@ -857,6 +867,8 @@ namespace AFA_V5
 							break;
 						}
 
+						if (os.Length > 0)
+							File.WriteAllBytes (saveImageDialog.FileName, os.ToArray ());
 						os.Close ();
 					}
 				}				
@@ -887,8 +899,8 @@ namespace AFA_V5
 		private void saveToPdf_Click (object sender, EventArgs e)
 		{
 			savePdfDialog.FileName = ss.EquipmentName;			
-			// Read before the dialog opens, and it needs a selected row in lvLabels.
-			int selectedIndex = lvLabels.SelectedIndices [0];
+			// The style previewed last, which stays when the row selection is cleared.
+			int selectedIndex = stickersList.FindIndex (delegate (Sticker s) { return s.GetDisplayLabel () == selectedLabelStyle; });
 
 			if (savePdfDialog.ShowDialog () == DialogResult.OK) {
 				if (savePdfDialog.FileName != "")
@@ -1055,7 +1067,7 @@ namespace AFA_V5
 		/// </summary>
 		private void printDocument1_PrintPage (object sender, System.Drawing.Printing.PrintPageEventArgs e)
 		{
-			int selectedIndex = lvLabels.SelectedIndices [0];
+			int selectedIndex = stickersList.FindIndex (delegate (Sticker s) { return s.GetDisplayLabel () == selectedLabelStyle; });
 			if ( stickersList[selectedIndex].Size == "6 x 4 in.")
 				e.Graphics.DrawImage (myImage, 0, 0, 600, 400);
 			else

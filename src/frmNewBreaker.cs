@@ -71,7 +71,7 @@ namespace AFA_V5
         {
             if (IsValidData())
             {
-                // I2t is 0, as the built-in breakers get.
+                // I2t is 0, since the form has no box for it.
                 Breaker breaker = new Breaker(txtMake.Text, txtSeries.Text, txtPartNumber.Text,
                     Convert.ToInt32(txtCurrentRating.Text), Convert.ToInt32(txtVoltageRating.Text), Convert.ToInt32(txtInterruptingRating.Text),
                     Convert.ToInt32(txtMaxInstantPickup.Text), Convert.ToDecimal(txtInstantTripTime.Text), 0, Convert.ToDecimal(txtMinThermalTripTime.Text),

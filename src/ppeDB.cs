@@ -93,11 +93,10 @@ namespace AFA_V5
 
             try {
                 conn.Open();
-                // Executed through a reader, so the number of affected rows is never checked and
-                // "worked" is true even when no row matched.
+                // Executed through a reader; "worked" is true only when a row matched.
                 OleDbDataReader ds = ppeCommand.ExecuteReader();
                 ds.Close();
-                worked = true;
+                worked = ds.RecordsAffected > 0;
             }
             catch (OleDbException odbex) {
                 MessageBox.Show(odbex.Message + "\n\n" + odbex.GetType().ToString() + "\n" + odbex.StackTrace, "Failed updating DB record");

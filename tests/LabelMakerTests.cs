@@ -58,6 +58,7 @@ namespace AFA_V5.Tests
                 {
                     languages.SelectedIndex = language;
                     string[] terms = Ui.Get<string[]>(labelMaker, "terms");
+                    Assert.NotEqual(terms[0], terms[1]);
                     for (int level = 0; level < 6; level++)
                         Assert.Equal(Sticker.GetDefaultPPE((string)languages.Items[language], level), terms[25 + level]);
                     for (int style = 0; style < styles.Items.Count; style++)
@@ -102,12 +103,15 @@ namespace AFA_V5.Tests
             OnLabelMaker(labelMaker =>
             {
                 PictureBox picture = Ui.Get<PictureBox>(labelMaker, "pictureBox");
+                Image shown = picture.Image;
                 int before = InkedBytes((Bitmap)picture.Image);
                 Ui.Get<RadioButton>(labelMaker, "rdoCustomDate").Checked = true;
                 Assert.Equal("Enter Date ...", Ui.Get<TextBox>(labelMaker, "txtCustomDate").Text);
                 Ui.Type(labelMaker, "txtAddLineTitle", "Panel Location");
                 Ui.Type(labelMaker, "txtAddLineValue", "Room 101, North Wall");
                 Assert.True(InkedBytes((Bitmap)picture.Image) > before);
+                // Each new preview releases the bitmap shown before it.
+                Assert.Throws<ArgumentException>(() => shown.Width);
                 Ui.Get<RadioButton>(labelMaker, "rdoCurrentDate").Checked = true;
                 Assert.Equal(DateTime.Today.ToShortDateString(), Ui.Get<TextBox>(labelMaker, "txtCustomDate").Text);
                 Ui.Click(labelMaker, "btnClose");
@@ -185,6 +189,8 @@ namespace AFA_V5.Tests
             {
                 Ui.Click(labelMaker, "btnToPdf");
                 SelectStyle(labelMaker, "6 x 4 in. Danger Black");
+                // With the row selection cleared, the style previewed is saved.
+                Ui.Get<ListView>(labelMaker, "lvLabels").SelectedIndices.Clear();
                 Ui.Click(labelMaker, "btnToPdf");
                 Ui.Click(labelMaker, "btnClose");
             }, Ui.SaveAs(small), Ui.Message(""), Ui.SaveAs(large), Ui.Message(""));
@@ -219,6 +225,7 @@ namespace AFA_V5.Tests
                 Ui.Click(labelMaker, "pageSetupToolStripMenuItem");
                 Ui.Click(labelMaker, "printPreviewToolStripMenuItem");
                 Assert.Equal(1, pages);
+                Ui.Get<ListView>(labelMaker, "lvLabels").SelectedIndices.Clear();
                 Ui.Click(labelMaker, "btnPrintLabel");
                 Ui.Click(labelMaker, "btnClose");
             },

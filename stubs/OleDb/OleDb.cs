@@ -101,6 +101,11 @@ namespace System.Data.OleDb
             get { return reader[name]; }
         }
 
+        public int RecordsAffected
+        {
+            get { return reader.RecordsAffected; }
+        }
+
         public void Close()
         {
             reader.Close();
