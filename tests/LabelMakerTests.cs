@@ -166,14 +166,19 @@ namespace AFA_V5.Tests
             string name = Ui.TempFile("");
             OnLabelMaker(labelMaker =>
             {
-                for (int i = 0; i <= extensions.Length; i++)
+                for (int i = 0; i < extensions.Length; i++)
+                {
                     Ui.Click(labelMaker, "btnSaveImage");
+                    // No image keeps an image's name in the dialog's folder (see Ui.TempFile).
+                    File.Move(name + extensions[i], name + extensions[i] + ".saved");
+                }
+                Ui.Click(labelMaker, "btnSaveImage");
                 Ui.Click(labelMaker, "btnClose");
             }, extensions.Select(extension => Ui.SaveAs(name + extension))
                 .Concat(new[] { Ui.SaveAs(name + ".xyz"), Ui.Message("Could not save the image in .xyz file format") }).ToArray());
 
             for (int i = 0; i < extensions.Length; i++)
-                using (Image image = Image.FromFile(name + extensions[i]))
+                using (Image image = Image.FromFile(name + extensions[i] + ".saved"))
                 {
                     Assert.Equal(formats[i].Guid, image.RawFormat.Guid);
                     Assert.Equal(new Size(900, 900), image.Size);

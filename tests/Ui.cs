@@ -38,6 +38,8 @@ namespace AFA_V5.Tests
                     error = new Exception(pending.Count + " expected window(s) never opened");
             });
             thread.SetApartmentState(ApartmentState.STA);
+            // A thread that never finishes must not keep the test run from ending.
+            thread.IsBackground = true;
             thread.Start();
             if (!thread.Join(TimeSpan.FromMinutes(3)))
                 throw new TimeoutException("The forms did not finish");
@@ -154,9 +156,17 @@ namespace AFA_V5.Tests
             File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "afa.mdb"));
         }
 
+        // Mono's file dialog opens in the folder last used and makes thumbnails of the images there
+        // on a thread that can deadlock with its closing, so the dialogs are pointed at a folder of
+        // this run's own, where no file keeps an image's name.
+        private static readonly string Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "afa-test-" + Guid.NewGuid().ToString("N"))).FullName;
+
         public static string TempFile(string extension)
         {
-            return Path.Combine(Path.GetTempPath(), "afa-test-" + Guid.NewGuid().ToString("N") + extension);
+            Type config = typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig");
+            if (config != null)
+                config.GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", Folder });
+            return Path.Combine(Folder, Guid.NewGuid().ToString("N") + extension);
         }
     }
 }
