@@ -26,10 +26,10 @@ namespace AFA_V5
 
         public static List<Breaker> GetAllBuiltinBreakersFromArray()
         {
-            return GeBuiltinBreakersFromArray("*", "*"); // * means all makers, all series
+            return GetBuiltinBreakersFromArray("*", "*"); // * means all makers, all series
         }
 
-        public static List<Breaker> GeBuiltinBreakersFromArray(string make, string series)
+        public static List<Breaker> GetBuiltinBreakersFromArray(string make, string series)
         {
             List<Breaker> builtinBreakerList = new List<Breaker>();
             for (int i = 0; i < builtinBreakerArray.GetLength(0); i++)
@@ -171,7 +171,7 @@ namespace AFA_V5
             else
                 selectedMaker = make;
             breakerList = GetBreakersFromFile(selectedMaker, "*"); // * means all series
-            breakerList.InsertRange(breakerList.Count, GeBuiltinBreakersFromArray(selectedMaker, "*")); // must include the breakers in the array too, * means all series
+            breakerList.InsertRange(breakerList.Count, GetBuiltinBreakersFromArray(selectedMaker, "*")); // must include the breakers in the array too, * means all series
 
             foreach (Breaker tmpBreaker in breakerList)
             {

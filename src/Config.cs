@@ -8,7 +8,7 @@ namespace AFA_V5
     {
         public const int GAP_MIN_MM = 1;
         public const int GAP_MAX_MM = 300;
-        public const int VYS_DEFAULT = 256;
+        public const int VSYS_DEFAULT = 256;
         public const int VSYS_MIN = 50;
         public const int VSYS_MAX = 30000;
         public static readonly decimal ISC_KA_MIN = new decimal(0.1);

@@ -196,7 +196,7 @@ namespace AFA_V5
             return true;
         }
 
-        public static bool IsBbiggerthenA(TextBox textBox1, TextBox textBox2, string name1, string name2)
+        public static bool IsBBiggerThanA(TextBox textBox1, TextBox textBox2, string name1, string name2)
         {
             if (Convert.ToDecimal(textBox2.Text) <= Convert.ToDecimal(textBox1.Text))
             {
@@ -207,9 +207,9 @@ namespace AFA_V5
             return true;
         }
 
-        public static bool IsBbiggerthenOrEqualA(TextBox textBox1, TextBox textBox2, string name1, string name2)
+        public static bool IsBBiggerThanOrEqualA(TextBox textBox1, TextBox textBox2, string name1, string name2)
         {
-            if (!IsBbiggerthenOrEqualA(textBox1, textBox2))
+            if (!IsBBiggerThanOrEqualA(textBox1, textBox2))
             {
                 MessageBox.Show(name2 + " should be bigger then or equal to " + name1, "Entry Error");
                 textBox2.Focus();
@@ -218,7 +218,7 @@ namespace AFA_V5
             return true;
         }
 
-        public static bool IsBbiggerthenOrEqualA(TextBox textBox1, TextBox textBox2)
+        public static bool IsBBiggerThanOrEqualA(TextBox textBox1, TextBox textBox2)
         {
             if (Convert.ToDecimal(textBox2.Text) < Convert.ToDecimal(textBox1.Text))
                     return false;

@@ -15,7 +15,7 @@ namespace AFA_V5
     }
 
     /// <summary>
-    /// AA class holds all the information about the equipment including
+    /// Summary class holds all the information about the equipment including
     /// equipment type, equipment category, default working distance, 
     /// protection device type etc. 
     /// </summary>
@@ -61,7 +61,7 @@ namespace AFA_V5
             this.ArcDuration = arcDuration;
 
             this.AfromWilkinsMM = GetAfromWilkinsMM(equipmentClass, voltage);
-            this.KfromWilkins = GetKfromWilkinsMM(equipmentClass, voltage);
+            this.KfromWilkins = GetKfromWilkins(equipmentClass, voltage);
         }
 
         public static double DistanceToMM(double distance, string distanceUnits)
@@ -95,7 +95,7 @@ namespace AFA_V5
             return valueA;
         }
 
-        public static double GetKfromWilkinsMM(string equipmentClass, double systemVoltage)
+        public static double GetKfromWilkins(string equipmentClass, double systemVoltage)
         {
             double valueK;
             if (systemVoltage < 1000.0)
@@ -535,12 +535,12 @@ namespace AFA_V5
                 tArray[tArray.Length - 1] = t;
             }
 
-            double xzsum = 0.0;
-            foreach (double xz in tArray)
+            double tSum = 0.0;
+            foreach (double tValue in tArray)
             {
-                xzsum += xz;
+                tSum += tValue;
             }
-            t = xzsum / tArray.Length;
+            t = tSum / tArray.Length;
             return t;
         }
 

@@ -19,7 +19,7 @@ namespace AFA_V5
 		private string selectedLabelStyle;
 		private string distUnits, energyUnits;
 		private string _arcDurationString;
-		private double incidentEnergyAtAfb, arcDurationCuoffInSec, arcDurationForCalcs, incidentEnergy, arcFlashBoundary;
+		private double incidentEnergyAtAfb, arcDurationCutoffInSec, arcDurationForCalcs, incidentEnergy, arcFlashBoundary;
 		private bool isBoundaryEnergyEvaluated;
 		private string[] terms;
 		private Bitmap myImage;
@@ -51,7 +51,7 @@ namespace AFA_V5
 			{
 				distUnits = Config.GetSavedDistanceUnits ();
 				energyUnits = Config.GetSavedEnergyUnits ();
-				arcDurationCuoffInSec = Config.GetSavedArcDurationCutoff ();
+				arcDurationCutoffInSec = Config.GetSavedArcDurationCutoff ();
 				incidentEnergyAtAfb = Config.GetSavedEnergyValue ();
 				isBoundaryEnergyEvaluated = Config.GetSavedIsEnergyEvaluated ();
 			}
@@ -59,12 +59,12 @@ namespace AFA_V5
 			{
 				distUnits = Config.GetDefaultDistanceUnits ();
 				energyUnits = Config.GetDefaultEnergyUnits ();
-				arcDurationCuoffInSec = Config.GetDefaultArcDurationCutoff ();
+				arcDurationCutoffInSec = Config.GetDefaultArcDurationCutoff ();
 				incidentEnergyAtAfb = Config.GetDefaultEnergyValue ();
 				isBoundaryEnergyEvaluated = Config.GetDefaultIsEnergyEvaluated ();
 			}
 
-			lblArcDurationCutoff.Text = arcDurationCuoffInSec.ToString () + " sec";
+			lblArcDurationCutoff.Text = arcDurationCutoffInSec.ToString () + " sec";
 
 			int limBound = Summary.GetLimitedBoundary (Summary.IsOpenEquipment (ss.EquipmentClass), ss.SystemVoltage, distUnits);
 			int rBound = Summary.GetRestrictedBoundary (ss.SystemVoltage, distUnits);
@@ -84,10 +84,10 @@ namespace AFA_V5
 			// Durations beyond the configured cut-off are clamped, and both incident energy and
 			// the arc-flash boundary use the clamped value. Example: 2.5 s with a 2 s cut-off
 			// gives 2 s.
-			if (ss.ArcDuration <= arcDurationCuoffInSec)
+			if (ss.ArcDuration <= arcDurationCutoffInSec)
 				arcDurationForCalcs = ss.ArcDuration;
 			else
-				arcDurationForCalcs = arcDurationCuoffInSec;
+				arcDurationForCalcs = arcDurationCutoffInSec;
 
 			// The band is picked from the clamped duration. Above 10 s it prints ">10", above 0.1
 			// s two decimals, and otherwise three, e.g. 0.05 prints "0.050".
@@ -961,7 +961,7 @@ namespace AFA_V5
 						StreamWriter sw = new StreamWriter (os);
 
 						sw.WriteLine (":: Run on " + DateTime.Today.ToShortDateString () + ". Program Settings ::");
-						sw.WriteLine ("Arc Duration Cut-Off [ADC] (sec): " + arcDurationCuoffInSec);
+						sw.WriteLine ("Arc Duration Cut-Off [ADC] (sec): " + arcDurationCutoffInSec);
 						if ( isBoundaryEnergyEvaluated )
 							sw.WriteLine ("Incident Energy @ Arc Flash Boundary (" + energyUnits + "): evaluated at " + ss.LabelBoundaryEnergy);
 						else
@@ -992,7 +992,7 @@ namespace AFA_V5
 						sw.WriteLine ("Arc Duration at PAC (sec): " + _arcDurationString);
 						// "@ ADC" marks that the energy was computed at the cut-off rather than at
 						// the full arc duration.
-						if ( ss.ArcDuration > arcDurationCuoffInSec )
+						if ( ss.ArcDuration > arcDurationCutoffInSec )
 							sw.WriteLine ("Incident Energy Exposure (" + energyUnits + "): " + ss.LabelIncidentEnergy + " @ ADC");
 						else
 							sw.WriteLine ("Incident Energy Exposure (" + energyUnits + "): " + ss.LabelIncidentEnergy);

@@ -69,7 +69,7 @@ namespace AFA_V5
         {
             cboEquipmentClass.SelectedIndex = 0;
             cboDeviceType.SelectedIndex = 0;
-            txtSystemVoltage.Text = Config.VYS_DEFAULT.ToString();
+            txtSystemVoltage.Text = Config.VSYS_DEFAULT.ToString();
             LoadDistanceUnits();
             FillMakeComboBox();
             FillEquipmentListBox();
@@ -133,7 +133,7 @@ namespace AFA_V5
         {
             string make = GetMakeOrSeries(cboMake);
             string series = GetMakeOrSeries(cboSeries);
-            breakers = BreakersDB.GeBuiltinBreakersFromArray(make, series);
+            breakers = BreakersDB.GetBuiltinBreakersFromArray(make, series);
             breakers.AddRange(BreakersDB.GetBreakersFromFile(make, series));
             cboBreaker.Items.Clear();
             cboBreaker.Items.Add("Select Breaker ...");
@@ -160,7 +160,7 @@ namespace AFA_V5
                 Validation.IsWithinRange(txtAvailScCurrent, "Available Short Circuit Current", Config.ISC_KA_MIN, Config.ISC_KA_MAX) &&
                 Validation.IsPresent(txtScCurrentThruDevice, "Part of the Current thru Protection Device") && Validation.IsDecimal(txtScCurrentThruDevice, "Part of the Current thru Protection Device") &&
                 Validation.IsWithinRange(txtScCurrentThruDevice, "Part of the Current thru Protection Device", Config.ISC_KA_MIN, Config.ISC_KA_MAX) &&
-                Validation.IsBbiggerthenOrEqualA(txtScCurrentThruDevice, txtAvailScCurrent, "Part of the Current thru Protection Device", "Available Short Circuit Current") &&
+                Validation.IsBBiggerThanOrEqualA(txtScCurrentThruDevice, txtAvailScCurrent, "Part of the Current thru Protection Device", "Available Short Circuit Current") &&
                 Validation.IsPresent(txtTimeConstant, "Circuit Time Constant") && Validation.IsInt32(txtTimeConstant, "Circuit Time Constant") &&
                 Validation.IsWithinRange(txtTimeConstant, "Circuit Time Constant", 0, Config.TCONST_MAX) &&
                 Validation.IsPresent(txtGap, "Gap between Conductors") && Validation.IsDecimal(txtGap, "Gap between Conductors")))
@@ -176,7 +176,7 @@ namespace AFA_V5
             }
             return Validation.IsWithinRange(txtGap, "Gap between Conductors", gapMin, gapMax) &&
                 Validation.IsPresent(txtWorkingDistance, "Working Distance") && Validation.IsDecimal(txtWorkingDistance, "Working Distance") &&
-                Validation.IsBbiggerthenA(txtGap, txtWorkingDistance, "Gap between Conductors", "Working Distance") &&
+                Validation.IsBBiggerThanA(txtGap, txtWorkingDistance, "Gap between Conductors", "Working Distance") &&
                 Validation.IsComboItemSelected(cboDeviceType, "Protection Device Type") &&
                 Validation.IsComboItemSelected(cboBreaker, "Breaker");
         }

@@ -29,13 +29,13 @@ namespace AFA_V5
             
             try {
                 conn.Open();
-                OleDbDataReader ds = ppeCommand.ExecuteReader();
+                OleDbDataReader reader = ppeCommand.ExecuteReader();
                 // If several rows match, the last one read wins; if none match, an empty string is
                 // returned and no default is used.
-                while (ds.Read()) {
-                    ppe = ds["ppeDescription"].ToString();
+                while (reader.Read()) {
+                    ppe = reader["ppeDescription"].ToString();
                 }
-                ds.Close();
+                reader.Close();
             }
             catch (OleDbException odbex) {
                 MessageBox.Show(odbex.Message + "\n\n" + odbex.GetType().ToString() + "\n" + odbex.StackTrace, "Exception importing PPE");
@@ -59,16 +59,16 @@ namespace AFA_V5
             ppeCommand.CommandText = sqlStr;
             try {
                 conn.Open();
-                OleDbDataReader ds = ppeCommand.ExecuteReader();
+                OleDbDataReader reader = ppeCommand.ExecuteReader();
                 int i = 0;
-                while (ds.Read()) {
-                    ppe[i] = ds["ppeDescription"].ToString();
+                while (reader.Read()) {
+                    ppe[i] = reader["ppeDescription"].ToString();
                     i++;
                     // Stops after the sixth row, so extra hazard levels in the table are ignored
                     // and cannot overrun the six-slot array.
                     if (i > 5) { break; }
                 }
-                ds.Close();
+                reader.Close();
             }
             catch (OleDbException odbex) {
                 MessageBox.Show(odbex.Message + "\n\n" + odbex.GetType().ToString() + "\n" + odbex.StackTrace, "Exception importing PPE");
@@ -94,9 +94,9 @@ namespace AFA_V5
             try {
                 conn.Open();
                 // Executed through a reader; "worked" is true only when a row matched.
-                OleDbDataReader ds = ppeCommand.ExecuteReader();
-                ds.Close();
-                worked = ds.RecordsAffected > 0;
+                OleDbDataReader reader = ppeCommand.ExecuteReader();
+                reader.Close();
+                worked = reader.RecordsAffected > 0;
             }
             catch (OleDbException odbex) {
                 MessageBox.Show(odbex.Message + "\n\n" + odbex.GetType().ToString() + "\n" + odbex.StackTrace, "Failed updating DB record");

@@ -106,9 +106,9 @@ namespace AFA_V5.Tests
             Assert.Equal(400, switchgear.AfromWilkinsMM);
             Assert.Equal(0.312, switchgear.KfromWilkins);
             Assert.Equal(950, Summary.GetAfromWilkinsMM("Switchgear", 1000));
-            Assert.Equal(0.127, Summary.GetKfromWilkinsMM("MCC and Panels", 250));
+            Assert.Equal(0.127, Summary.GetKfromWilkins("MCC and Panels", 250));
             Assert.Equal(0, Summary.GetAfromWilkinsMM("Open Air", 250));
-            Assert.Equal(0.08, Summary.GetKfromWilkinsMM("Cable", 2000));
+            Assert.Equal(0.08, Summary.GetKfromWilkins("Cable", 2000));
         }
 
         [Fact]
