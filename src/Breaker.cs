@@ -56,8 +56,7 @@ namespace AFA_V5
 
         public override int GetHashCode()
         {
-            string tmpStr = this.PartNumber;
-            return tmpStr.GetHashCode();
+            return this.PartNumber.GetHashCode();
         }
 
         public string GetDisplayBreaker(string sep)

@@ -147,8 +147,7 @@ namespace AFA_V5
             makersArray.AddRange(distinctBuiltinBreakerMakesList);
             // You cannot really control the number of distinct breaker makers up to now.
             // So it doesn't matter if you get the breakers from the built-in array or from the file.
-            List<Breaker> breakerList = new List<Breaker>();
-            breakerList = GetAllBreakersFromFile();
+            List<Breaker> breakerList = GetAllBreakersFromFile();
 
             foreach (Breaker tmpBreaker in breakerList)
             {
@@ -163,7 +162,7 @@ namespace AFA_V5
         {
             List<string> seriesList = new List<string>();
 
-            List<Breaker> breakerList = new List<Breaker>();
+            List<Breaker> breakerList;
             string selectedMaker;
 
             if (make == "All Available") // * means all

@@ -139,8 +139,7 @@ namespace AFA_V5
 
         static public string GetSavedDistanceUnits()
         {
-            FileStream fs = null;
-            fs = new FileStream(configFileName, FileMode.Open, FileAccess.Read);
+            FileStream fs = new FileStream(configFileName, FileMode.Open, FileAccess.Read);
             BinaryReader reader = new BinaryReader(fs);
             try
             {
@@ -156,8 +155,7 @@ namespace AFA_V5
 
         static public string GetSavedEnergyUnits()
         {
-            FileStream fs = null;
-            fs = new FileStream(configFileName, FileMode.Open, FileAccess.Read);
+            FileStream fs = new FileStream(configFileName, FileMode.Open, FileAccess.Read);
             BinaryReader reader = new BinaryReader(fs);
             try
             {
@@ -174,8 +172,7 @@ namespace AFA_V5
 
         static public string GetSavedPressureUnits()
         {
-            FileStream fs = null;
-            fs = new FileStream(configFileName, FileMode.OpenOrCreate, FileAccess.Read);
+            FileStream fs = new FileStream(configFileName, FileMode.OpenOrCreate, FileAccess.Read);
             BinaryReader reader = new BinaryReader(fs);
             try
             {
@@ -193,8 +190,7 @@ namespace AFA_V5
 
         static public string GetSavedExplosiveUnits()
         {
-            FileStream fs = null;
-            fs = new FileStream(configFileName, FileMode.Open, FileAccess.Read);
+            FileStream fs = new FileStream(configFileName, FileMode.Open, FileAccess.Read);
             BinaryReader reader = new BinaryReader(fs);
             try
             {
@@ -213,8 +209,7 @@ namespace AFA_V5
 
         static public int GetSavedArcDurationCutoff()
         {
-            FileStream fs = null;
-            fs = new FileStream(configFileName, FileMode.Open, FileAccess.Read);
+            FileStream fs = new FileStream(configFileName, FileMode.Open, FileAccess.Read);
             BinaryReader reader = new BinaryReader(fs);
 
             try
@@ -235,8 +230,7 @@ namespace AFA_V5
 
         static public bool GetSavedIsEnergyEvaluated()
         {
-            FileStream fs = null;
-            fs = new FileStream(configFileName, FileMode.Open, FileAccess.Read);
+            FileStream fs = new FileStream(configFileName, FileMode.Open, FileAccess.Read);
             BinaryReader reader = new BinaryReader(fs);
 
             try
@@ -258,8 +252,7 @@ namespace AFA_V5
 
         static public double GetSavedEnergyValue()
         {
-            FileStream fs = null;
-            fs = new FileStream(configFileName, FileMode.Open, FileAccess.Read);
+            FileStream fs = new FileStream(configFileName, FileMode.Open, FileAccess.Read);
             BinaryReader reader = new BinaryReader(fs);
 
             try

@@ -71,10 +71,9 @@ namespace AFA_V5
 
         public override int GetHashCode()
         {
-            string s = this.PartNumber;
             // A null PartNumber throws here, so a Fuse must have a part number before it goes into
             // a hash-based collection.
-            return s.GetHashCode();
+            return this.PartNumber.GetHashCode();
         }
 
         public string GetDisplayFuse(string sep)
@@ -144,10 +143,9 @@ namespace AFA_V5
 
         public override int GetHashCode()
         {
-            string s = this.EquipmentName;
             // A null EquipmentName throws here, so set the name before adding the item to a
             // dictionary or set.
-            return s.GetHashCode();
+            return this.EquipmentName.GetHashCode();
         }
 
         public string GetDisplayEquipment()

@@ -100,17 +100,15 @@ namespace AFA_V5
 
         public static bool IsDecimalFormat(System.Windows.Forms.TextBox textBox)
         {
-            string txt = textBox.Text;
-            return (IsDecimalFormat(txt));
+            return IsDecimalFormat(textBox.Text);
         }
 
         public static bool IsDecimalFormat(string txt)
         {
-            string strValidDecimalChars = txt;
             int pointCount = 0;
             bool nonDecimalFound = false;
 
-            foreach (Char c in strValidDecimalChars)
+            foreach (Char c in txt)
             {
                 if (c != '0' &&
                     c != '1' &&

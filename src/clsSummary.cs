@@ -228,7 +228,7 @@ namespace AFA_V5
             double kFromWilkins, double availFaultCurrentKA, double voltage, double gap, double arcingTime,
             double workingDistance)
         {
-            double valueA = (double)aFromWilkinsMM / 10.0;
+            double valueA = aFromWilkinsMM / 10.0;
             double valueB, distance;
 
             if (distanceUnits == "inches")
@@ -424,18 +424,18 @@ namespace AFA_V5
             }
 
             if (timeInSecAtAvailScCurrent < 0.01)
-                return timeInSecAtAvailScCurrent = 0.01;
+                return 0.01;
             else if (timeInSecAtAvailScCurrent < 0.03)
-                return timeInSecAtAvailScCurrent = timeInSecAtAvailScCurrent * 1.15;
+                return timeInSecAtAvailScCurrent * 1.15;
             else if (timeInSecAtAvailScCurrent < 9.1)
-                return timeInSecAtAvailScCurrent = timeInSecAtAvailScCurrent * 1.1;
+                return timeInSecAtAvailScCurrent * 1.1;
             else return timeInSecAtAvailScCurrent;
         }
 
         public static double GetDCArcDurationForBreaker(Breaker breaker, double arcingCurrentThruBreakerKA, int timeConstantMSec)
         {
             double L, x, s, i;
-            double tc = (double)timeConstantMSec / 1000.0;
+            double tc = timeConstantMSec / 1000.0;
             double arcingCurrentThruBreakerInAmp = arcingCurrentThruBreakerKA * 1000.0;
             int instantMaxInAmp = breaker.CurrentRating * breaker.MaxInstantPickupMultiplesCR;
             double shortInAmp = breaker.CurrentRating * breaker.ShortTimePickupMultiplesCR;
@@ -474,11 +474,11 @@ namespace AFA_V5
             }
 
             if (L < 0.01)
-                return L = 0.01;
+                return 0.01;
             else if (L < 0.03)
-                return L = L * 1.15;
+                return L * 1.15;
             else if (L < 9.1)
-                return L = L * 1.1;
+                return L * 1.1;
             else return 10.01;
         }
 
@@ -540,8 +540,7 @@ namespace AFA_V5
             {
                 tSum += tValue;
             }
-            t = tSum / tArray.Length;
-            return t;
+            return tSum / tArray.Length;
         }
 
         private static double GetVtransit(double iA, double iB, double iSc)
@@ -600,7 +599,7 @@ namespace AFA_V5
             else
             {
                 if (maxGapMM > 1)
-                    return ("(0.04 to " + ((double)maxGapMM / 25.4).ToString("f1") + ")");
+                    return ("(0.04 to " + (maxGapMM / 25.4).ToString("f1") + ")");
                 else return ("(undefined)");
             }
         }
