@@ -585,20 +585,20 @@ namespace AFA_V5
             while (Math.Abs(endLine - halfLine) > resolution);
 
             double gap = (halfLine - 10.0) * 5.0 - 5.0;
-            return Math.Min((int)gap, 300);
+            return Math.Min((int)gap, Config.GAP_MAX_MM);
         }
 
         public static string GetGapRange(int maxGapMM, string distanceUnits)
         {
             if (distanceUnits == "mm")
             {
-                if (maxGapMM > 1)
+                if (maxGapMM > Config.GAP_MIN_MM)
                     return ("(1 to " + maxGapMM + ")");
                 else return ("(undefined)");
             }
             else
             {
-                if (maxGapMM > 1)
+                if (maxGapMM > Config.GAP_MIN_MM)
                     return ("(0.04 to " + (maxGapMM / 25.4).ToString("f1") + ")");
                 else return ("(undefined)");
             }

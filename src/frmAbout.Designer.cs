@@ -30,8 +30,8 @@ namespace AFA_V5
         public frmAbout(bool isActivated)
         {
             InitializeComponent();
-            lblProductName.Text = "DC Arc Flash Analytic";
-            lblNamePlusVersion.Text = "DC Arc Flash Analytic V3.0.3";
+            lblProductName.Text = Config.PROGRAM_NAME;
+            lblNamePlusVersion.Text = Config.PROGRAM_NAME + " V" + Config.PROGRAM_VERSION;
             if (Registration.IsRegistered())
             {
                 lblUserName.Text = Registration.GetUserName();
