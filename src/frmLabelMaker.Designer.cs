@@ -384,7 +384,7 @@ namespace AFA_V5
 			// 
 			// printDoc
 			// 
-			this.printDoc.PrintPage += new System.Drawing.Printing.PrintPageEventHandler (this.printDocument1_PrintPage);
+			this.printDoc.PrintPage += new System.Drawing.Printing.PrintPageEventHandler (this.printDoc_PrintPage);
 			// 
 			// printPreviewDialog
 			// 

@@ -1065,7 +1065,7 @@ namespace AFA_V5
 		/// With the default printer page unit of hundredths of an inch, 600 x 400 prints 6 x 4 in.
 		/// and 450 x 450 prints 4.5 x 4.5 in.
 		/// </summary>
-		private void printDocument1_PrintPage (object sender, System.Drawing.Printing.PrintPageEventArgs e)
+		private void printDoc_PrintPage (object sender, System.Drawing.Printing.PrintPageEventArgs e)
 		{
 			int selectedIndex = stickersList.FindIndex (delegate (Sticker s) { return s.GetDisplayLabel () == selectedLabelStyle; });
 			if ( stickersList[selectedIndex].Size == "6 x 4 in.")
